@@ -73,6 +73,7 @@ namespace UnityEngine
 
         public bool CompareTag(string t) => tag == t;
         public T GetComponent<T>() => componentes.Where(c => !c.destruido).OfType<T>().FirstOrDefault();
+        public T[] GetComponents<T>() => componentes.Where(c => !c.destruido).OfType<T>().ToArray();
         public Component GetComponent(Type type) => componentes.FirstOrDefault(c => !c.destruido && type.IsInstanceOfType(c));
         public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
 
