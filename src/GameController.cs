@@ -292,8 +292,12 @@ public class GameController : MonoBehaviour
         facebookAndPlayfab.SetActive(false);
         leaderboard.SetActive(false);
 
-        // Keeps the line count of this attempt so Start can restore it after the reload.
+        // Keeps the line count, position and direction of this attempt so the Starts can restore
+        // them after the reload.
         PlayerPrefs.SetInt("linhaFaseTemporaria", theContadorDeLinha.numeroDeLinhas);
+        PlayerPrefs.SetFloat("PosPlayerX", PlayerController.Instance.transform.position.x);
+        PlayerPrefs.SetFloat("PosPlayerY", PlayerController.Instance.transform.position.y);
+        PlayerPrefs.SetString("direcao", PlayerController.Instance.correrDireita ? "direita" : "esquerda");
         PlayerPrefs.SetInt("foiRevivido", 1);
         // Reloading destroys this object, so code after this line in the old scene must not depend
         // on its state.
