@@ -31,6 +31,12 @@ public class TempoEpontos : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
+        // Counts only while the level is neither won nor lost.
+        if (!theGameController.mostrarPontosVitoria && !theGameController.mostrarPontosGameOver)
+        {
+            cronometro += Time.deltaTime;
+            cronometroText.text = cronometro.ToString("F1");
+        }
     }
 
 }
