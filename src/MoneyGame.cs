@@ -8,9 +8,7 @@ public class MoneyGame : MonoBehaviour {
 
     // Start is called before the first frame update
     void Start() {
-        // This class reads and writes the key "dinheiro" in lowercase. PlayerPrefs keys are
-        // case-sensitive, so this is a different entry from the "Dinheiro" that coins write.
-        dinheiroValue = PlayerPrefs.GetInt("dinheiro", 0);
+        dinheiroValue = PlayerPrefs.GetInt("Dinheiro", 0);
 
         infoDinheiro.text = dinheiroValue.ToString();
     }
@@ -25,12 +23,12 @@ public class MoneyGame : MonoBehaviour {
 
         if (dinheiroValue <= 0) {
             dinheiroValue = 0;
-            PlayerPrefs.SetInt("dinheiro", dinheiroValue);
+            PlayerPrefs.SetInt("Dinheiro", dinheiroValue);
             UpdateDinheiroHUD();
         }
 
         if (dinheiroValue > 0) {
-            PlayerPrefs.SetInt("dinheiro", dinheiroValue);
+            PlayerPrefs.SetInt("Dinheiro", dinheiroValue);
             UpdateDinheiroHUD();
         }
         return dinheiroValue;
@@ -43,7 +41,7 @@ public class MoneyGame : MonoBehaviour {
 
         dinheiroValue += value;
 
-        PlayerPrefs.SetInt("dinheiro", dinheiroValue);
+        PlayerPrefs.SetInt("Dinheiro", dinheiroValue);
 
         UpdateDinheiroHUD();
 
