@@ -43,9 +43,9 @@ public class Shop : MonoBehaviour
         // Reads the saved coin balance straight from prefs, so a missing key shows 0.
         qtdDinheiro.text = PlayerPrefs.GetInt("Dinheiro").ToString(); //atualiza a qtd de dinheiro para o valor atual
 
-        // Each owned skin is selected in turn, so the last owned one in this order (up to
-        // DarkOrange) ends up highlighted and written to "Linha", not necessarily the skin the
-        // player last chose.
+        // Each owned skin is selected in turn, which shows it as bought; the skin the player chose
+        // is selected again at the end, so it stays highlighted and in "Linha".
+        int linhaEscolhida = PlayerPrefs.GetInt("Linha", 1);
         if (PlayerPrefs.GetString("PretoLiberado") == "SIM")
         {
             Selecionar1Preto();//vê se o preto está desbloqueado, se tiver, fica selecionado como padrão
@@ -96,6 +96,9 @@ public class Shop : MonoBehaviour
         {
             Selecionar10DarkOrange();
         }
+
+        new System.Action[] { Selecionar1Preto, Selecionar2Silver, Selecionar3Indigo, Selecionar4Blue, Selecionar5DeepPink,
+            Selecionar6SlateGray, Selecionar7Thistle, Selecionar8Purple, Selecionar9Gold, Selecionar10DarkOrange }[linhaEscolhida - 1]();
     }
 
 
