@@ -1,0 +1,45 @@
+using UnityEngine;
+using UnityEngine.Advertisements;
+using Xunit;
+
+/// <summary>Rewarded videos (job 15): AdsScript over the ad service stand-in.</summary>
+public class AnunciosTests : Jogo
+{
+    [Fact]
+    public void AVideoAtGameOverGivesTheInspectorsRewardThenClosingRestoresGameOver()
+    {
+        PlayerPrefs.SetInt("Dinheiro", 10);
+        Correr();
+        Tocar("Espinho");
+        Motor.Esperar(1.6f);
+        Clicar("VerVideoPorDinheiro", "ShowPanelGameOVer");
+        Assert.True(Visivel("painelMensagemGameOver"));
+        Clicar("VerVideoPorDinheiro", "VerVideo");
+        Assert.Equal(10 + AdsScript.Instance.recompensa, PlayerPrefs.GetInt("Dinheiro"));
+        Assert.Equal((10 + AdsScript.Instance.recompensa).ToString(), Texto("textoDinheiro"));
+        Assert.True(Visivel("painelMensagemGanhouMoedasGameOver"));
+        Assert.Contains("rewardedVideo", Advertisement.Exibidos);
+
+        Clicar("VerVideoPorDinheiro", "CloseAllPanels");
+        Assert.False(Visivel("painelMensagemGameOver"));
+        Assert.False(Visivel("painelMensagemGanhouMoedasGameOver"));
+        Assert.True(Visivel("gameOver"));
+    }
+
+    [Fact]
+    public void TheDoubleGoldVideoGivesTheLevelsCoinsAgainThenClosingRestoresTheWin()
+    {
+        Correr();
+        Tocar("Moeda1");
+        Tocar("Moeda2");
+        Vencer(ouroDobrado: true);
+        Clicar("VerVideoPorDinheiro", "BonusDinheiro");
+        Assert.Equal(4, PlayerPrefs.GetInt("Dinheiro"));
+        Assert.Equal("4", Texto("textoDinheiro"));
+        Assert.True(Visivel("painelMensagemGanhouGoldDobrado"));
+
+        Clicar("VerVideoPorDinheiro", "CloseAllPanels");
+        Assert.False(Visivel("painelMensagemGoldDobrado"));
+        Assert.True(Visivel("ganhou"));
+    }
+}
