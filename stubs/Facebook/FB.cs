@@ -11,7 +11,6 @@ using UnityEngine;
 namespace Facebook.Unity
 {
     public delegate void InitDelegate();
-    public delegate void HideUnityDelegate(bool isUnityShown);
     public delegate void FacebookDelegate<T>(T result) where T : IResult;
     public enum HttpMethod { GET, POST, DELETE }
 
@@ -25,9 +24,8 @@ namespace Facebook.Unity
 
     public interface IGraphResult : IResult { Texture2D Texture { get; } }
     public interface ILoginResult : IResult { AccessToken AccessToken { get; } }
-    public interface IShareResult : IResult { string PostId { get; } }
 
-    sealed class Resultado : IGraphResult, ILoginResult, IShareResult
+    sealed class Resultado : IGraphResult, ILoginResult
     {
         public string Error { get; set; }
         public IDictionary<string, object> ResultDictionary { get; set; } = new Dictionary<string, object>();
@@ -35,7 +33,6 @@ namespace Facebook.Unity
         public bool Cancelled => false;
         public Texture2D Texture { get; set; }
         public AccessToken AccessToken { get; set; }
-        public string PostId => null;
 
         public static Resultado De(Dictionary<string, object> dados) => new Resultado { ResultDictionary = dados, RawResult = dados.ToJson() };
     }
@@ -97,7 +94,7 @@ namespace Facebook.Unity
             if (callback != null) Motor.Agendar(() => callback(resultado));
         }
 
-        public static void Init(InitDelegate onInitComplete = null, HideUnityDelegate onHideUnity = null, string authResponse = null)
+        public static void Init(InitDelegate onInitComplete = null)
         {
             IsInitialized = true;
             if (onInitComplete != null) Motor.Agendar(() => onInitComplete());
@@ -120,7 +117,7 @@ namespace Facebook.Unity
         /// Answers "/me", "/{id}" (fields=first_name gives the first name) and ".../picture" (a
         /// blank 100x100 picture).
         /// </summary>
-        public static void API(string query, HttpMethod method, FacebookDelegate<IGraphResult> callback = null, IDictionary<string, string> formData = null)
+        public static void API(string query, HttpMethod method, FacebookDelegate<IGraphResult> callback = null)
         {
             var partes = query.TrimStart('/').Split('?');
             var caminho = partes[0].Split('/');
@@ -137,11 +134,8 @@ namespace Facebook.Unity
             Responder(callback, (IGraphResult)r);
         }
 
-        public static void ShareLink(Uri contentURL = null, string contentTitle = "", string contentDescription = "", Uri photoURL = null, FacebookDelegate<IShareResult> callback = null)
-        {
-            Debug.Log("[Facebook] compartilhado: " + contentTitle + " " + contentURL + " - " + contentDescription);
-            Responder(callback, (IShareResult)new Resultado { RawResult = "{}" });
-        }
+        public static void ShareLink(Uri contentURL = null, string contentTitle = "", string contentDescription = "", Uri photoURL = null)
+            => Debug.Log("[Facebook] compartilhado: " + contentTitle + " " + contentURL + " - " + contentDescription);
     }
 
     public static class Utilities

@@ -61,14 +61,14 @@ namespace PlayFab
                 bool nova = !contas.TryGetValue(facebookId, out sessao);
                 if (nova && request.CreateAccount != true) throw new InvalidOperationException("User not found");
                 if (nova) contas[facebookId] = sessao = new Conta { id = "PF" + facebookId };
-                return new LoginResult { PlayFabId = sessao.id, NewlyCreated = nova };
+                return new LoginResult { PlayFabId = sessao.id };
             });
 
         public static void UpdateUserTitleDisplayName(UpdateUserTitleDisplayNameRequest request, Action<UpdateUserTitleDisplayNameResult> resultCallback, Action<PlayFabError> errorCallback)
             => Responder(resultCallback, errorCallback, () =>
             {
                 Logado().nome = request.DisplayName;
-                return new UpdateUserTitleDisplayNameResult { DisplayName = request.DisplayName };
+                return new UpdateUserTitleDisplayNameResult();
             });
 
         public static void UpdatePlayerStatistics(UpdatePlayerStatisticsRequest request, Action<UpdatePlayerStatisticsResult> resultCallback, Action<PlayFabError> errorCallback)
@@ -101,9 +101,9 @@ namespace PlayFab
 namespace PlayFab.ClientModels
 {
     public class LoginWithFacebookRequest { public string TitleId; public string AccessToken; public bool? CreateAccount; }
-    public class LoginResult { public string PlayFabId; public bool NewlyCreated; }
+    public class LoginResult { public string PlayFabId; }
     public class UpdateUserTitleDisplayNameRequest { public string DisplayName; }
-    public class UpdateUserTitleDisplayNameResult { public string DisplayName; }
+    public class UpdateUserTitleDisplayNameResult { }
     public class StatisticUpdate { public string StatisticName; public int Value; }
     public class UpdatePlayerStatisticsRequest { public List<StatisticUpdate> Statistics; }
     public class UpdatePlayerStatisticsResult { }

@@ -15,14 +15,12 @@ namespace UnityEngine.Advertisements
 
     public static class Advertisement
     {
-        static Advertisement() => Motor.AoReiniciar += () => { Exibidos.Clear(); Banner.visivel = false; isInitialized = false; };
-
-        public static bool isInitialized { get; private set; }
+        static Advertisement() => Motor.AoReiniciar += () => { Exibidos.Clear(); Banner.visivel = false; };
 
         /// <summary>The placements shown so far, in order.</summary>
         public static List<string> Exibidos { get; } = new List<string>();
 
-        public static void Initialize(string gameId, bool testMode = false) => isInitialized = true;
+        public static void Initialize(string gameId, bool testMode = false) { }
 
         public static void Show(string placementId, ShowOptions showOptions = null)
         {

@@ -14,7 +14,7 @@ namespace UnityEngine
         public static List<string> PacotesInstalados { get; } = new List<string>();
     }
 
-    public class AndroidJavaObject : IDisposable
+    public class AndroidJavaObject
     {
         readonly object alvo;
         internal AndroidJavaObject(object alvo) { this.alvo = alvo; }
@@ -28,8 +28,6 @@ namespace UnityEngine
         public T Get<T>(string fieldName) => Converter<T>(alvo.GetType().GetField(fieldName).GetValue(alvo));
 
         protected static T Converter<T>(object valor) => typeof(T) == typeof(AndroidJavaObject) ? (T)(object)new AndroidJavaObject(valor) : (T)valor;
-
-        public void Dispose() { }
     }
 
     public class AndroidJavaClass : AndroidJavaObject

@@ -48,7 +48,6 @@ namespace UnityEngine
         public static bool Encerrado { get; internal set; }
 
         public static void RegistrarCena(string nome, Action construir) => cenas[nome] = construir;
-        public static IEnumerable<string> Cenas => cenas.Keys;
 
         /// <summary>The root objects of the loaded scene(s), in creation order.</summary>
         public static IEnumerable<GameObject> Raizes => objetos.Where(g => g.transform.parent is null).ToList();
@@ -93,7 +92,6 @@ namespace UnityEngine
 
             foreach (var mb in Scripts().Where(s => !s.iniciado && s.acordado && s.isActiveAndEnabled))
             {
-                if (!mb.isActiveAndEnabled || mb.iniciado) continue;
                 mb.iniciado = true;
                 Invocar(mb, "Start");
             }
@@ -278,7 +276,7 @@ namespace UnityEngine
         {
             if (!dono.gameObject.activeInHierarchy)
             {
-                Debug.LogError("Coroutine couldn't be started because the the game object '" + dono.name + "' is inactive!");
+                Debug.LogError("Coroutine couldn't be started because the game object '" + dono.name + "' is inactive!");
                 return null;
             }
             var c = new Coroutine { dono = dono, rotina = rotina };

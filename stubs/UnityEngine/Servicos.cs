@@ -12,7 +12,6 @@ namespace UnityEngine
         public static float deltaTime { get; internal set; }
         public static float time => (float)Motor.tempo;
         public static float fixedDeltaTime => 0.02f;
-        public static int frameCount => Motor.quadro;
         public static float timeScale { get => escala; set => escala = Math.Max(0f, value); }
     }
 
@@ -29,8 +28,6 @@ namespace UnityEngine
         public static void SetInt(string key, int value) => valores[key] = value;
         public static void SetFloat(string key, float value) => valores[key] = value;
         public static void SetString(string key, string value) => valores[key] = value;
-        public static bool HasKey(string key) => valores.ContainsKey(key);
-        public static void DeleteKey(string key) => valores.Remove(key);
         public static void DeleteAll() => valores.Clear();
         public static void Save() { }
     }
@@ -72,7 +69,6 @@ namespace UnityEngine
         static readonly HashSet<string> seguros = new HashSet<string>(), descidos = new HashSet<string>(), subidos = new HashSet<string>();
 
         public static Vector3 mousePosition { get; set; }
-        public static bool GetButton(string buttonName) => seguros.Contains(buttonName);
         public static bool GetButtonDown(string buttonName) => descidos.Contains(buttonName);
         public static bool GetButtonUp(string buttonName) => subidos.Contains(buttonName);
 
