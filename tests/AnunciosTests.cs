@@ -6,6 +6,24 @@ using Xunit;
 public class AnunciosTests : Jogo
 {
     [Fact]
+    public void TheBannerShowsAtTheEndOfARunAndHidesWhenOneStarts()
+    {
+        Advertisement.Banner.Show("banner");
+        Correr();
+        Assert.False(Advertisement.Banner.visivel);
+        Tocar("Espinho");
+        Assert.True(Advertisement.Banner.visivel);
+        Clicar("GameController", "ReviverPlayer");
+        Assert.False(Advertisement.Banner.visivel);
+
+        Motor.Esperar(3.3f);
+        Vencer();
+        Assert.True(Advertisement.Banner.visivel);
+        Clicar("GameController", "Jogar");
+        Assert.False(Advertisement.Banner.visivel);
+    }
+
+    [Fact]
     public void AVideoAtGameOverGivesTheInspectorsRewardThenClosingRestoresGameOver()
     {
         PlayerPrefs.SetInt("Dinheiro", 10);

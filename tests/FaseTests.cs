@@ -110,7 +110,6 @@ public class FaseTests : Jogo
             Assert.Equal(recorde.ToString(), Texto("recordeDeLinhas"));
             Assert.Equal(recorde, PlayerPrefs.GetInt("riscoRecorde_Fase1"));
         }
-        Assert.True(Advertisement.Banner.visivel);
         Assert.Equal(0, PlayerPrefs.GetInt("morteTotal"));
     }
 
