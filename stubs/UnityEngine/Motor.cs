@@ -14,7 +14,6 @@ namespace UnityEngine
         internal IEnumerator rotina;
         internal double ate;
         internal int quadroMinimo;
-        internal Coroutine aguardada;
         internal bool acabou;
     }
 
@@ -289,7 +288,7 @@ namespace UnityEngine
         {
             if (c.acabou) return false;
             if (!c.dono || !c.dono.gameObject.activeInHierarchy) { c.acabou = true; return false; }
-            return quadro >= c.quadroMinimo && tempo >= c.ate - 1e-6 && (c.aguardada == null || c.aguardada.acabou);
+            return quadro >= c.quadroMinimo && tempo >= c.ate - 1e-6;
         }
 
         static void Continuar(Coroutine c)
@@ -300,7 +299,6 @@ namespace UnityEngine
             if (!segue) { c.acabou = true; return; }
             c.quadroMinimo = quadro + 1;
             c.ate = c.rotina.Current is WaitForSeconds w ? tempo + w.segundos : 0;
-            c.aguardada = c.rotina.Current as Coroutine;
         }
 
         static void PararRotinas()
