@@ -165,6 +165,8 @@ public class FacebookAndPlayFabFunctions : MonoBehaviour
     public void LogoutFB()
     {
         FB.LogOut();
+        // The next login, perhaps with another account, must log in to PlayFab again.
+        FacebookAndPlayFabInfo.isLoggedOnPlayFab = false;
         ClearLeadboard();
         // The loading indicator turns on here and stays on until a later leaderboard load turns it
         // off.

@@ -62,6 +62,7 @@ public class RankingTests : Jogo
     public void SharingAndLoadingNeedALoginAndLogoutShowsTheLoggedOutDialog()
     {
         Correr();
+        Tracar(3);
         Vencer();
         Clicar("FacebookAndPlayfab", "ShareWithFacebook");
         Clicar("FacebookAndPlayfab", "LoadLeaderBoard");
@@ -77,5 +78,12 @@ public class RankingTests : Jogo
         Assert.True(Visivel("DialogLoggedOut"));
         Assert.False(Visivel("DialogLoggedIn"));
         Assert.False(Visivel("Leaderboard"));
+
+        // Another account logs in on this device: it gets its own PlayFab login and ranking row.
+        FB.DefinirContaDoAparelho("200002", "Ana Costa");
+        Clicar("FacebookAndPlayfab", "Login");
+        Motor.Esperar(3);
+        Assert.Equal("Hello Ana", Texto("DialogUsername"));
+        Assert.Contains("2 Ana Costa 3", Ranking());
     }
 }
