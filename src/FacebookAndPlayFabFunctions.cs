@@ -270,6 +270,8 @@ public class FacebookAndPlayFabFunctions : MonoBehaviour
         else
         {
             Debug.Log(result.Error);
+            // An empty name still lets the welcome text show and the waiting coroutine end.
+            ProfileName = string.Empty;
         }
     }
 
@@ -437,13 +439,13 @@ public class FacebookAndPlayFabFunctions : MonoBehaviour
                         Value = UpdateLeaderboard.Instance.recorde * -1
                     });
 #pragma warning disable CS0618 // Type or member is obsolete
-                // No callbacks are passed, so upload success or failure is not reported.
+                // Success or failure of the upload is reported in the log.
                 PlayFabClientAPI.UpdatePlayerStatistics(new UpdatePlayerStatisticsRequest
                     {
                         Statistics = updatedStatistics
                     },
-                       null,
-                       null);
+                       UpdatePlayerStatisticsSucessCallback,
+                       PlayFabErrorCallBack);
 #pragma warning restore CS0618 // Type or member is obsolete
             // The refresh waits two seconds, which gives the update time to land before the
             // ranking is read.
