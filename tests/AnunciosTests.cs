@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.Advertisements;
 using Xunit;
 
-/// <summary>Rewarded videos (job 15): AdsScript over the ad service stand-in.</summary>
+/// <summary>Rewarded videos: AdsScript over the ad service stand-in.</summary>
 public class AnunciosTests : Jogo
 {
     [Fact]

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.Advertisements;
 using Xunit;
 
-/// <summary>Playing a level: jobs 2 to 10, from exemplo's level scenes.</summary>
+/// <summary>Playing a level, from exemplo's level scenes.</summary>
 public class FaseTests : Jogo
 {
     [Fact]

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The menu: jobs 1, 11 to 14 and 17 to 19, from exemplo's Menu scene.</summary>
+/// <summary>The menu, from exemplo's Menu scene.</summary>
 public class MenuTests : Jogo
 {
     static readonly string[] paineis = { "titulo", "selecionarPersonagem", "selecionarFase", "creditos" };

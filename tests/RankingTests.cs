@@ -7,7 +7,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Facebook login and the PlayFab ranking of the level (job 16).</summary>
+/// <summary>Facebook login and the PlayFab ranking of the level.</summary>
 public class RankingTests : Jogo
 {
     /// <summary>Wins Fase1 with that many lines and logs in, waiting for the ranking.</summary>
