@@ -41,7 +41,7 @@ public class IdiomaConfig : MonoBehaviour
     {
        
         // With no stored value, GetInt gives 0, so the first member of Idioma is the default.
-        Traduzir((Idioma)System.Enum.ToObject(typeof(Idioma), PlayerPrefs.GetInt("Idioma")));
+        Traduzir((Idioma)PlayerPrefs.GetInt("Idioma"));
     }
 }
 

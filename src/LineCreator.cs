@@ -37,9 +37,9 @@ public class LineCreator : MonoBehaviour {
             activeLine = null;
         }
         if (activeLine != null) {
-			// The z value returned by the camera is dropped by the Vector2 cast, so points lie on
-			// the 2D plane.
-			Vector2 pointToSet = (Vector2)Camera.main.ScreenToWorldPoint( Input.mousePosition );
+			// The z value returned by the camera is dropped when it becomes a Vector2, so points lie
+			// on the 2D plane.
+			Vector2 pointToSet = Camera.main.ScreenToWorldPoint( Input.mousePosition );
 			activeLine.UpdateLine(pointToSet);
 		}
 

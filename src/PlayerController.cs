@@ -121,7 +121,7 @@ public class PlayerController : MonoBehaviour
     void Update() {
 
         // Radius 0.4 around groundCheck, testing only the layers in whatIsGround.
-        isGrounded = (bool)Physics2D.OverlapCircle(groundCheck.position, 0.4f, whatIsGround);
+        isGrounded = Physics2D.OverlapCircle(groundCheck.position, 0.4f, whatIsGround);
 
         // A static body is frozen, so horizontal velocity is only applied when the body can move.
         if (rb.bodyType != RigidbodyType2D.Static) {
