@@ -368,18 +368,18 @@ public class FacebookAndPlayFabFunctions : MonoBehaviour
                 var response = Json.Deserialize(result.RawResult) as Dictionary<string, object>;
 
                 string userName = response["name"] as string;
-                // Holds the Facebook user ID; it becomes the PlayFab display name so leaderboard
-                // rows can be resolved back to Facebook profiles.
-                string userAvatarUrl = response["id"] as string;
+                // The Facebook user ID becomes the PlayFab display name so leaderboard rows can be
+                // resolved back to Facebook profiles.
+                string userFacebookId = response["id"] as string;
 
                 Debug.Log(Facebook.Unity.Utilities.ToJson(response));
 
-                PlayFabClientAPI.UpdateUserTitleDisplayName(new UpdateUserTitleDisplayNameRequest() { DisplayName = userAvatarUrl }, UpdateUserTitleDisplayNameSucessCallback, PlayFabErrorCallBack);
+                PlayFabClientAPI.UpdateUserTitleDisplayName(new UpdateUserTitleDisplayNameRequest() { DisplayName = userFacebookId }, UpdateUserTitleDisplayNameSucessCallback, PlayFabErrorCallBack);
 
                 // Set only after "name" and "id" are read, so a missing key leaves the player
                 // counted as not logged in.
                 FacebookAndPlayFabInfo.isLoggedOnPlayFab = true;
-                FacebookAndPlayFabInfo.userFacebookId = userAvatarUrl;
+                FacebookAndPlayFabInfo.userFacebookId = userFacebookId;
                 FacebookAndPlayFabInfo.userName = userName;
             }
             catch (KeyNotFoundException ex)

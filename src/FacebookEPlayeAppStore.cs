@@ -24,17 +24,17 @@ public class FacebookEPlayeAppStore : MonoBehaviour
     /// </summary>
     private bool checkPackageAppIsPresent(string package)
     {
-        AndroidJavaClass up = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-        AndroidJavaObject ca = up.GetStatic<AndroidJavaObject>("currentActivity");
+        AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+        AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
 
 
-        AndroidJavaObject packageManager = ca.Call<AndroidJavaObject>("getPackageManager");
-        AndroidJavaObject appInfo = packageManager.Call<AndroidJavaObject>("getInstalledPackages", 0);
-        int size = appInfo.Call<int>("size");
+        AndroidJavaObject packageManager = currentActivity.Call<AndroidJavaObject>("getPackageManager");
+        AndroidJavaObject installedPackages = packageManager.Call<AndroidJavaObject>("getInstalledPackages", 0);
+        int size = installedPackages.Call<int>("size");
         for (int i = 0; i < size; i++)
         {
-            AndroidJavaObject obj = appInfo.Call<AndroidJavaObject>("get", i);
-            string pckgName = obj.Get<string>("packageName");
+            AndroidJavaObject packageInfo = installedPackages.Call<AndroidJavaObject>("get", i);
+            string pckgName = packageInfo.Get<string>("packageName");
             if (pckgName.CompareTo(package) == 0)
             {
                 return true;
