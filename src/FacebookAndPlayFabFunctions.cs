@@ -240,8 +240,7 @@ public class FacebookAndPlayFabFunctions : MonoBehaviour
         FB.API("/me?fields=first_name", HttpMethod.GET, DisplayUsername);
 
         //get profile ava
-        Image MyPic = DialogProfilePic.GetComponent<Image>();
-        Image MyPicAvatar = MyPic.GetComponent<Image>();
+        Image MyPicAvatar = DialogProfilePic.GetComponent<Image>();
 
         FB.API("/me/picture?type=square&height=100&width=100", HttpMethod.GET, picResult =>
         {
@@ -622,8 +621,7 @@ public class FacebookAndPlayFabFunctions : MonoBehaviour
 
 
                     //SetProfilePic
-                    Image PlayerImage = Player.transform.Find("FriendAvatar").GetComponent<Image>();
-                    Image FUserAvatar = PlayerImage.GetComponent<Image>();
+                    Image FUserAvatar = Player.transform.Find("FriendAvatar").GetComponent<Image>();
 
                     // The avatar loads on its own, so a row can appear before its picture arrives.
                     FB.API(userFacebookId + "/picture?type=square&width=100&height=100", HttpMethod.GET, picResult =>
