@@ -52,7 +52,6 @@ namespace UnityEngine
     public sealed class SpriteRenderer : Renderer
     {
         public Sprite sprite { get; set; }
-        public Color color { get; set; } = Color.white;
     }
 
     public sealed class LineRenderer : Renderer
@@ -72,18 +71,15 @@ namespace UnityEngine
         }
 
         public void SetPosition(int index, Vector3 position) => posicoes[index] = position;
-        public Vector3 GetPosition(int index) => posicoes[index];
         internal override void AoCopiar() { base.AoCopiar(); posicoes = new List<Vector3>(posicoes); }
     }
 
     public enum RigidbodyType2D { Dynamic, Kinematic, Static }
-    public enum ForceMode2D { Force, Impulse }
 
     public sealed class Rigidbody2D : Component
     {
         RigidbodyType2D tipo;
         public Vector2 velocity { get; set; }
-        public float mass { get; set; } = 1f;
 
         /// <summary>A static body does not move, and loses its velocity.</summary>
         public RigidbodyType2D bodyType
@@ -92,8 +88,8 @@ namespace UnityEngine
             set { tipo = value; if (value == RigidbodyType2D.Static) velocity = Vector2.zero; }
         }
 
-        public void AddForce(Vector2 force, ForceMode2D mode = ForceMode2D.Force)
-            => velocity += force * ((mode == ForceMode2D.Force ? Time.fixedDeltaTime : 1f) / mass);
+        /// <summary>A force over one physics step, on a body of mass 1.</summary>
+        public void AddForce(Vector2 force) => velocity += force * Time.fixedDeltaTime;
     }
 
     public class Collider2D : Behaviour

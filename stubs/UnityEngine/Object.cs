@@ -149,7 +149,6 @@ namespace UnityEngine
         Quaternion rotacao = Quaternion.identity;
 
         public Vector3 localPosition { get; set; }
-        public Vector3 localScale { get; set; } = Vector3.one;
 
         public Vector3 position
         {
