@@ -57,28 +57,27 @@ namespace UnityEngine
         static System.Random gerador = new System.Random();
         public static void InitState(int seed) => gerador = new System.Random(seed);
         public static int Range(int minInclusive, int maxExclusive) => minInclusive >= maxExclusive ? minInclusive : gerador.Next(minInclusive, maxExclusive);
-        public static float Range(float minInclusive, float maxInclusive) => minInclusive + (float)gerador.NextDouble() * (maxInclusive - minInclusive);
     }
 
     /// <summary>
-    /// Reads what the host sets: the mouse position and the buttons held, pressed or released
-    /// in this frame.
+    /// Reads what the host sets: the mouse position and the buttons pressed or released in this
+    /// frame.
     /// </summary>
     public static class Input
     {
-        static readonly HashSet<string> seguros = new HashSet<string>(), descidos = new HashSet<string>(), subidos = new HashSet<string>();
+        static readonly HashSet<string> descidos = new HashSet<string>(), subidos = new HashSet<string>();
 
         public static Vector3 mousePosition { get; set; }
         public static bool GetButtonDown(string buttonName) => descidos.Contains(buttonName);
         public static bool GetButtonUp(string buttonName) => subidos.Contains(buttonName);
 
-        /// <summary>The host presses a button: down in the next frame, held until released.</summary>
-        public static void Pressionar(string botao) { seguros.Add(botao); descidos.Add(botao); }
+        /// <summary>The host presses a button: down in the next frame.</summary>
+        public static void Pressionar(string botao) => descidos.Add(botao);
 
-        public static void Soltar(string botao) { seguros.Remove(botao); subidos.Add(botao); }
+        public static void Soltar(string botao) => subidos.Add(botao);
 
         internal static void FimDoQuadro() { descidos.Clear(); subidos.Clear(); }
-        internal static void Limpar() { seguros.Clear(); FimDoQuadro(); mousePosition = Vector3.zero; }
+        internal static void Limpar() { FimDoQuadro(); mousePosition = Vector3.zero; }
     }
 
     public static class AudioListener
