@@ -80,7 +80,11 @@ namespace PlayFab
             });
 
         public static void GetLeaderboard(GetLeaderboardRequest request, Action<GetLeaderboardResult> resultCallback, Action<PlayFabError> errorCallback)
-            => Responder(resultCallback, errorCallback, () => Ranking(Logado() == null ? null : titulos[PlayFabSettings.TitleId].Values, request.StatisticName, request.StartPosition, request.MaxResultsCount));
+            => Responder(resultCallback, errorCallback, () =>
+            {
+                Logado();
+                return Ranking(titulos[PlayFabSettings.TitleId].Values, request.StatisticName, request.StartPosition, request.MaxResultsCount);
+            });
 
         /// <summary>There is no friends list here, so the player's friends are the player alone.</summary>
         public static void GetFriendLeaderboard(GetFriendLeaderboardRequest request, Action<GetLeaderboardResult> resultCallback, Action<PlayFabError> errorCallback)
