@@ -243,7 +243,7 @@ public static class Cenas
     /// <summary>
     /// Fills the Inspector fields still empty, as a scene file would: a component the object has
     /// itself, else a child named after the field holding it (a GameObject field gets an inactive
-    /// child: a panel the script shows), a blank sprite, or a new serializable value.
+    /// child: a panel the script shows) or a blank sprite.
     /// </summary>
     static void Ligar(Component script, Transform pai)
     {
